@@ -90,6 +90,7 @@ namespace TT_WTCnv2
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "MainForm";
             this.Text = "WTCnv";
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.Validating += new System.ComponentModel.CancelEventHandler(this.MainForm_Validating);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);

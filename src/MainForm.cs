@@ -64,8 +64,9 @@ namespace TT_WTCnv2
         /// </summary> 
         private void Form1_Load(object sender, EventArgs e)
         {
-            // The app runs only from the tray icon, so the main window stays hidden.
-            this.Hide(); // Load時には表示しない
+            // The app runs only from the tray icon, so the main window stays hidden. Application.Run
+            // shows the form after Load, so the hide is queued to run after that.
+            this.BeginInvoke(new MethodInvoker(this.Hide)); // Load時には表示しない
         }
         /// <summary>
         /// ToolStripMenuItem_End_Click

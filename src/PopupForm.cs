@@ -223,7 +223,10 @@ namespace TT_WTCnv2
 
         private void PopupForm_SizeChanged(object sender, EventArgs e)
         {
-            SetFormLocation();
+            // Auto-scaling in InitializeComponent resizes the form before the constructor has set
+            // the sizes and made the canvas, so the layout waits until the canvas exists.
+            if (m_PopCanvas != null)
+                SetFormLocation();
         }
 
         private void PopupForm_MouseMove(object sender, MouseEventArgs e)

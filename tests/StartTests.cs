@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using Xunit;
 
@@ -11,33 +10,21 @@ namespace TT_WTCnv2.Tests
         [Fact]
         public void MissingIniIsWrittenWithDefaultsAndSavedChangesComeBack()
         {
-            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(dir);
-            try
-            {
-                CWorldTimeConv wtc = new CWorldTimeConv();
-                wtc.InitializeList();
-                Assert.True(wtc.LoadTimeDataSetting(dir));
-                string ini = File.ReadAllText(Path.Combine(dir, "ttwtc.ini"));
-                Assert.Contains("<stDefCultueID>ja-JP</stDefCultueID>", ini);
-                Assert.Contains("<stFontName>MS UI Gothic</stFontName>", ini);
-                Assert.Single(wtc.m_TimeSettings.PopupListData);
+            string dir = TestSetup.NewDir();
+            CWorldTimeConv wtc = TestSetup.LoadedConv(dir);
+            string ini = File.ReadAllText(Path.Combine(dir, "ttwtc.ini"));
+            Assert.Contains("<stDefCultueID>ja-JP</stDefCultueID>", ini);
+            Assert.Contains("<stFontName>MS UI Gothic</stFontName>", ini);
+            Assert.Single(wtc.m_TimeSettings.PopupListData);
 
-                wtc.m_TimeSettings.stDefDispFormatID = 3;
-                wtc.m_TimeSettings.bAddTimeZone = false;
-                Assert.True(wtc.SaveSettingData());
+            wtc.m_TimeSettings.stDefDispFormatID = 3;
+            wtc.m_TimeSettings.bAddTimeZone = false;
+            Assert.True(wtc.SaveSettingData());
 
-                CWorldTimeConv again = new CWorldTimeConv();
-                again.InitializeList();
-                again.LoadTimeDataSetting(dir);
-                Assert.Equal(3, again.m_TimeSettings.stDefDispFormatID);
-                Assert.False(again.m_TimeSettings.bAddTimeZone);
-                Assert.Single(again.m_TimeSettings.PopupListData);
-            }
-            finally
-            {
-                Directory.Delete(dir, true);
-            }
+            CWorldTimeConv again = TestSetup.LoadedConv(dir);
+            Assert.Equal(3, again.m_TimeSettings.stDefDispFormatID);
+            Assert.False(again.m_TimeSettings.bAddTimeZone);
+            Assert.Single(again.m_TimeSettings.PopupListData);
         }
     }
 }

@@ -1,0 +1,24 @@
+using System;
+using System.IO;
+
+namespace TT_WTCnv2.Tests
+{
+    // CWorldTimeConv set up as MainForm sets it up, on its own temporary folder.
+    static class TestSetup
+    {
+        public static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ttwtc-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static CWorldTimeConv LoadedConv(string dir = null)
+        {
+            CWorldTimeConv wtc = new CWorldTimeConv();
+            wtc.InitializeList();
+            wtc.LoadTimeDataSetting(dir ?? NewDir());
+            return wtc;
+        }
+    }
+}
