@@ -78,8 +78,8 @@ namespace TT_WTCnv2
             SetPopupFormFontColor(m_refWTC.m_TimeSettings.PopupForm.fontCol.GetColor());
             //バックアップ
             m_setting_buf = new TimeDispSettings();
-            m_setting_buf.PopupListData = new List<ClockTimeData>();
             m_setting_buf = m_refWTC.m_TimeSettings;
+            m_setting_buf.PopupListData = new List<ClockTimeData>(m_refWTC.m_TimeSettings.PopupListData);
             button_save.Enabled = false;
             m_bOK_closing = false;
             return true;
@@ -226,16 +226,19 @@ namespace TT_WTCnv2
 
         private void comboBoxSet_DispFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
+            m_refWTC.m_TimeSettings.stDefDispFormatID = m_refWTC.GetForamtTextID_FromIndex(comboBoxSet_DispFormat.SelectedIndex);
             UpdateLabel();
         }
 
         private void comboBoxSet_CultureSetting_SelectedIndexChanged(object sender, EventArgs e)
         {
+            m_refWTC.m_TimeSettings.stDefCultueID = m_refWTC.GetCultureInfoID_FromIndex(comboBoxSet_CultureSetting.SelectedIndex);
             UpdateLabel();
         }
 
         private void checkBox_AddTimeZoneInfo_CheckedChanged(object sender, EventArgs e)
         {
+            m_refWTC.m_TimeSettings.bAddTimeZone = checkBox_AddTimeZoneInfo.Checked;
             UpdateLabel();
         }
 
@@ -286,6 +289,7 @@ namespace TT_WTCnv2
             m_refWTC.SaveSettingData();
             //復帰用のバックアップ再作成
             m_setting_buf = m_refWTC.m_TimeSettings;
+            m_setting_buf.PopupListData = new List<ClockTimeData>(m_refWTC.m_TimeSettings.PopupListData);
             button_save.Enabled = false;
         }
 

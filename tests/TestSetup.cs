@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 
 namespace TT_WTCnv2.Tests
 {
@@ -19,6 +20,11 @@ namespace TT_WTCnv2.Tests
             wtc.InitializeList();
             wtc.LoadTimeDataSetting(dir ?? NewDir());
             return wtc;
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
         }
     }
 }
