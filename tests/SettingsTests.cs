@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static TT_WTCnv2.Tests.TestSetup;
@@ -13,10 +15,8 @@ namespace TT_WTCnv2.Tests
             string dir = NewDir();
             CWorldTimeConv wtc = LoadedConv(dir);
             int culture = wtc.GetCultureInfoIndex_FromID("en-US");
-            using (TimeSetting dlg = new TimeSetting())
+            using (TimeSetting dlg = ShownSettings(wtc))
             {
-                dlg.InitializeSettings(ref wtc);
-                dlg.Show();
                 Find<ComboBox>(dlg, "comboBoxSet_DispFormat").SelectedIndex = 4;
                 Find<ComboBox>(dlg, "comboBoxSet_CultureSetting").SelectedIndex = culture;
                 Find<CheckBox>(dlg, "checkBox_AddTimeZoneInfo").Checked = false;
@@ -37,13 +37,11 @@ namespace TT_WTCnv2.Tests
         }
 
         [Fact]
-        public void CancelPutsBackThePopupListAsLastSaved()
+        public void CancelOrClosingPutsBackWhatSaveOrOkKept()
         {
             CWorldTimeConv wtc = LoadedConv();
-            using (TimeSetting dlg = new TimeSetting())
+            using (TimeSetting dlg = ShownSettings(wtc))
             {
-                dlg.InitializeSettings(ref wtc);
-                dlg.Show();
                 Find<Button>(dlg, "button_listSet").PerformClick();
                 Find<Button>(dlg, "button_save").PerformClick();
                 Find<Button>(dlg, "button_listSet").PerformClick();
@@ -51,6 +49,69 @@ namespace TT_WTCnv2.Tests
                 Find<Button>(dlg, "button_caoncel").PerformClick();
             }
             Assert.Equal(2, wtc.m_TimeSettings.PopupListData.Count);
+
+            using (TimeSetting dlg = ShownSettings(wtc))
+            {
+                Find<Button>(dlg, "button_listSet").PerformClick();
+                Find<Button>(dlg, "button_ok").PerformClick();
+            }
+            Assert.Equal(3, wtc.m_TimeSettings.PopupListData.Count);
+            using (TimeSetting dlg = ShownSettings(wtc))
+            {
+                Find<Button>(dlg, "button_listSet").PerformClick();
+                dlg.Close();
+            }
+            Assert.Equal(3, wtc.m_TimeSettings.PopupListData.Count);
+        }
+
+        [Fact]
+        public void PopupListAddsMovesAndDeletesClocks()
+        {
+            CWorldTimeConv wtc = LoadedConv();
+            string first = wtc.m_TimeSettings.PopupListData[0].TimeZoneID;
+            using (TimeSetting dlg = ShownSettings(wtc))
+            {
+                ComboBox zone = Find<ComboBox>(dlg, "comboBox_TimeZone");
+                ListBox list = Find<ListBox>(dlg, "listBox_PopupList");
+                Func<string> order = () => string.Join(",", wtc.m_TimeSettings.PopupListData.Select(c => c.TimeZoneID));
+                zone.SelectedIndex = wtc.GetTimeZoneDataIndex_FromID("Asia/Tokyo");
+                Find<Button>(dlg, "button_listSet").PerformClick();
+                zone.SelectedIndex = wtc.GetTimeZoneDataIndex_FromID("America/New_York");
+                Find<Button>(dlg, "button_listSet").PerformClick();
+                Assert.Equal(first + ",Asia/Tokyo,America/New_York", order());
+                Assert.Equal(3, list.Items.Count);
+
+                list.SelectedIndex = 1;
+                Assert.Equal(wtc.GetTimeZoneDataIndex_FromID("Asia/Tokyo"), zone.SelectedIndex);
+                Find<Button>(dlg, "button_listDown").PerformClick();
+                Assert.Equal(first + ",America/New_York,Asia/Tokyo", order());
+                Assert.Equal(2, list.SelectedIndex);
+                Find<Button>(dlg, "button_listDown").PerformClick();
+                Assert.Equal(first + ",America/New_York,Asia/Tokyo", order());
+                Find<Button>(dlg, "button_listUp").PerformClick();
+                Find<Button>(dlg, "button_listUp").PerformClick();
+                Assert.Equal("Asia/Tokyo," + first + ",America/New_York", order());
+                Assert.Equal(0, list.SelectedIndex);
+                Find<Button>(dlg, "button_listUp").PerformClick();
+                Assert.Equal("Asia/Tokyo," + first + ",America/New_York", order());
+
+                Find<Button>(dlg, "button_listDel").PerformClick();
+                Assert.Equal(first + ",America/New_York", order());
+                Assert.Equal(2, list.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void ChosenFontBecomesThePopupFont()
+        {
+            CWorldTimeConv wtc = LoadedConv();
+            using (TimeSetting dlg = ShownSettings(wtc))
+            {
+                ComboBox font = Find<ComboBox>(dlg, "comboBox_font");
+                font.SelectedIndex = font.SelectedIndex == 0 ? 1 : 0;
+                Assert.Equal(font.SelectedItem.ToString(), wtc.m_TimeSettings.PopupForm.stFontName);
+                Assert.Equal(font.SelectedItem.ToString(), Find<Label>(dlg, "label_Sample").Font.Name);
+            }
         }
     }
 }

@@ -22,6 +22,14 @@ namespace TT_WTCnv2.Tests
             return wtc;
         }
 
+        public static TimeSetting ShownSettings(CWorldTimeConv wtc)
+        {
+            TimeSetting dlg = new TimeSetting();
+            dlg.InitializeSettings(ref wtc);
+            dlg.Show();
+            return dlg;
+        }
+
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
