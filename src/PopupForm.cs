@@ -9,7 +9,7 @@ namespace TT_WTCnv2
     {
         /// <summary>
         /// Offscreen bitmap the text is drawn into; CreateSetCanvas replaces it on every call, and
-        /// DisposeCanvas releases it with the Graphics and Font.
+        /// DisposeCanvas, which CreateSetCanvas calls first, releases it with the Graphics and Font.
         /// </summary>
         public Bitmap m_PopCanvas;
         public Graphics m_PopGraphic;
@@ -76,6 +76,7 @@ namespace TT_WTCnv2
 
         public void CreateSetCanvas()
         {
+            DisposeCanvas();
             m_PopCanvas = new Bitmap(pictureBox_popup.Width, pictureBox_popup.Height);
             m_PopGraphic = Graphics.FromImage(m_PopCanvas);
             m_PopFnt = new Font(m_PopFntName, m_FontSize);
@@ -154,8 +155,8 @@ namespace TT_WTCnv2
         {
             // Working area excludes the taskbar, so the popup sits at the bottom right just above
             // it, shifted right by the slide offset.
-            m_startPos.X = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Width - this.Size.Width + (int)m_popStartOfsPos.X;
-            m_startPos.Y = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Size.Height - this.Size.Height + (int)m_popStartOfsPos.Y + m_PopOffsetY;
+            m_startPos.X = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Right - this.Size.Width + (int)m_popStartOfsPos.X;
+            m_startPos.Y = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Bottom - this.Size.Height + (int)m_popStartOfsPos.Y + m_PopOffsetY;
 
             this.SetDesktopLocation(m_startPos.X, m_startPos.Y);
 
@@ -244,6 +245,8 @@ namespace TT_WTCnv2
                 m_FontSize--;
             //後で設定を保存する用
             m_refPopupData.nFontSize = m_FontSize;
+            m_PopFnt.Dispose();
+            m_PopFnt = new Font(m_PopFntName, m_FontSize);
 
             // Resizing the form also moves it through SizeChanged so it stays anchored at the
             // corner.

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using Xunit;
 
 namespace TT_WTCnv2.Tests
@@ -17,9 +18,12 @@ namespace TT_WTCnv2.Tests
                 Assert.True(popup.Height > 2 * oneLine);
                 Assert.True(popup.Width > popup.m_PopGraphic.MeasureString(text, popup.m_PopFnt).Width + 48);
                 int width = popup.Width;
+                Bitmap canvas = popup.m_PopCanvas;
 
                 popup.SetDispPopup(10, text + text + "\n" + text, ref wtc.m_TimeSettings.PopupForm);
                 Assert.True(popup.Width > width);
+                // The previous canvas is released when the next one is made.
+                Assert.Throws<ArgumentException>(() => canvas.Width);
             }
         }
     }
