@@ -370,8 +370,8 @@ namespace TT_WTCnv2
                 new ShortNameCnvData("Chamorro Standard Time",      "ChST", null),  // Pacific/Truk
 
                 new ShortNameCnvData("Central Europe Standard Time","CET", "CEST"), // Europe/Paris
-                new ShortNameCnvData("W. Europe Standard Time",     "WET", "WEST"), // Europe/Berlin
-                new ShortNameCnvData("E. Europ Standard Time",      "EET", "EEST"), // Europe/Bucharest
+                new ShortNameCnvData("W. Europe Standard Time",     "CET", "CEST"), // Europe/Berlin
+                new ShortNameCnvData("E. Europe Standard Time",     "EET", "EEST"), // Europe/Bucharest
                 new ShortNameCnvData("UTC",                         "UTC", null),   //UTC
                 new ShortNameCnvData("Greenwich Mean Time",         "GMT", null),
                 new ShortNameCnvData("GMT Standard Time",           "GMT", null),
@@ -436,7 +436,7 @@ namespace TT_WTCnv2
 
                 "Central Europe Standard Time", // Europe/Paris
                 "W. Europe Standard Time",     // Europe/Berlin
-                "E. Europ Standard Time",      // Europe/Bucharest
+                "E. Europe Standard Time",     // Europe/Bucharest
                 "UTC"                           //UTC
                 , null
             };
