@@ -632,11 +632,12 @@ namespace TT_WTCnv2
             DateTimeFormatInfo dt = cul.DateTimeFormat;
 
             // The time is rebuilt with DateTimeKind.Unspecified, which drops fractional seconds
-            // and any Kind. ConvertTime then reads it as a time in now_tz instead of checking it
-            // against the Kind.
-            DateTime cvt_time = TimeZoneInfo.ConvertTime(new DateTime(time.Year, time.Month, time.Day,
-                                time.Hour, time.Minute, time.Second, DateTimeKind.Unspecified),
-                                 now_tz, tz.stTimeZoneInfo);
+            // and any Kind, and is read as a time in now_tz. Its offset there turns it into UTC;
+            // a time skipped by a daylight saving change gets the standard offset.
+            DateTime src_time = new DateTime(time.Year, time.Month, time.Day,
+                                time.Hour, time.Minute, time.Second, DateTimeKind.Unspecified);
+            DateTime cvt_time = TimeZoneInfo.ConvertTimeFromUtc(src_time - now_tz.GetUtcOffset(src_time),
+                                 tz.stTimeZoneInfo);
 
             String buf = cvt_time.ToString( form.stFormatText, dt);
             if (bAddTimeZone)

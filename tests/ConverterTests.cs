@@ -29,6 +29,12 @@ namespace TT_WTCnv2.Tests
                 addZone.Checked = false;
                 Assert.Equal("2024-01-02T09:30:00", from.Text);
                 Assert.Equal("2024-01-01T19:30:00", to.Text);
+
+                // 02:30 is skipped in New York on 10 March 2024; it is read as standard time.
+                Find<ComboBox>(conv, "comboBox_From").SelectedIndex = wtc.GetTimeZoneDataIndex_FromID("America/New_York");
+                Find<ComboBox>(conv, "comboBox_To").SelectedIndex = wtc.GetTimeZoneDataIndex_FromID("Asia/Tokyo");
+                Find<DateTimePicker>(conv, "dateTimePicker_Convert").Value = new DateTime(2024, 3, 10, 2, 30, 0);
+                Assert.Equal("2024-03-10T16:30:00", to.Text);
             }
         }
 
