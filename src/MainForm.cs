@@ -99,6 +99,7 @@ namespace TT_WTCnv2
                 m_fTimeSettings = new TimeSetting();
                 m_fTimeSettings.InitializeSettings(ref m_WorldTimeConv);
                 m_fTimeSettings.ShowDialog(this); // モーダルでウィンドウ表示
+                m_fTimeSettings.Dispose();
             }
         }
         /// <summary>

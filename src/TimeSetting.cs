@@ -106,6 +106,7 @@ namespace TT_WTCnv2
                 }
                 i++;
             }
+            installedFonts.Dispose();
             if (iSelIndex >= 0)
             {
                 comboBox_font.SelectedIndex = iSelIndex;
@@ -333,13 +334,15 @@ namespace TT_WTCnv2
         {
             // Only the family changes. The sample keeps its current size.
             System.Drawing.Font fNew = new Font(fntName, label_Sample.Font.Size);
+            System.Drawing.Font fOld = label_Sample.Font;
             label_Sample.Font = fNew;
+            fOld.Dispose();
         }
 
         private void button_backColor_Click(object sender, EventArgs e)
         {
             //バックカラー選択
-            colorDialog1.ShowDialog(this);
+            if (colorDialog1.ShowDialog(this) != DialogResult.OK) return;
             Color col = colorDialog1.Color;
             SetPopupFormBackColor(col);
             m_refWTC.m_TimeSettings.PopupForm.backCol = new ColorARGB(col);
@@ -349,7 +352,7 @@ namespace TT_WTCnv2
         private void button_FontColor_Click(object sender, EventArgs e)
         {
             //フォントカラー選択
-            colorDialog1.ShowDialog(this);
+            if (colorDialog1.ShowDialog(this) != DialogResult.OK) return;
             Color col = colorDialog1.Color;
             SetPopupFormFontColor(col);
             m_refWTC.m_TimeSettings.PopupForm.fontCol = new ColorARGB(col);

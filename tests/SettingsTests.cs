@@ -102,15 +102,28 @@ namespace TT_WTCnv2.Tests
         }
 
         [Fact]
-        public void ChosenFontBecomesThePopupFont()
+        public void ChosenFontBecomesThePopupFontAndCancelledColoursChangeNothing()
         {
             CWorldTimeConv wtc = LoadedConv();
+            wtc.m_TimeSettings.PopupForm.backCol = new ColorARGB(255, 0, 0, 255);
             using (TimeSetting dlg = ShownSettings(wtc))
             {
                 ComboBox font = Find<ComboBox>(dlg, "comboBox_font");
                 font.SelectedIndex = font.SelectedIndex == 0 ? 1 : 0;
                 Assert.Equal(font.SelectedItem.ToString(), wtc.m_TimeSettings.PopupForm.stFontName);
                 Assert.Equal(font.SelectedItem.ToString(), Find<Label>(dlg, "label_Sample").Font.Name);
+
+                using (Timer cancel = new Timer { Interval = 300 })
+                {
+                    // Presses Cancel on the colour dialog that is open.
+                    cancel.Tick += (s, e) => Application.OpenForms.Cast<Form>().Last().DialogResult = DialogResult.Cancel;
+                    cancel.Start();
+                    Find<TabControl>(dlg, "tabControl1").SelectedIndex = 2;
+                    Find<Button>(dlg, "button_backColor").PerformClick();
+                    Find<Button>(dlg, "button_FontColor").PerformClick();
+                }
+                Assert.Equal(new ColorARGB(255, 0, 0, 255), wtc.m_TimeSettings.PopupForm.backCol);
+                Assert.Equal(new ColorARGB(255, 255, 255, 255), wtc.m_TimeSettings.PopupForm.fontCol);
             }
         }
     }
