@@ -98,6 +98,13 @@ namespace TT_WTCnv2
             {
                 this.components.Dispose();
             }
+            if (disposing && (this.m_MapGraphic != null))
+            {
+                this.m_MapGraphic.Dispose();
+                this.m_MapCanvas.Dispose();
+                this.m_MapLinePen.Dispose();
+                this.m_MapLinePenC.Dispose();
+            }
             base.Dispose(disposing);
         }
 
