@@ -342,19 +342,19 @@ namespace TT_WTCnv2
             // The local zone is selected for both From and To, so at first the two results show
             // the same zone.
             this.comboBox_From.SelectedIndex = this.m_refWTC.GetTimeZoneDataIndex_FromID(TimeZoneInfo.Local.Id);
-            foreach (TimeZoneData data2 in this.m_refWTC.m_TimeZoneDataList)
+            foreach (TimeZoneData data in this.m_refWTC.m_TimeZoneDataList)
             {
-                this.comboBox_To.Items.Add(data2.stTimeZoneInfo.DisplayName);
+                this.comboBox_To.Items.Add(data.stTimeZoneInfo.DisplayName);
             }
             this.comboBox_To.SelectedIndex = this.m_refWTC.GetTimeZoneDataIndex_FromID(TimeZoneInfo.Local.Id);
-            foreach (DispFormatText text in this.m_refWTC.m_FormatDataList)
+            foreach (DispFormatText format in this.m_refWTC.m_FormatDataList)
             {
-                this.comboBoxSet_DispFormat.Items.Add(text.stFormatName);
+                this.comboBoxSet_DispFormat.Items.Add(format.stFormatName);
             }
             this.comboBoxSet_DispFormat.SelectedIndex = this.m_refWTC.GetForamtTextIndex_FromID(this.m_refWTC.m_TimeSettings.stDefDispFormatID);
-            foreach (CultureInfoData data3 in this.m_refWTC.m_CultureDataList)
+            foreach (CultureInfoData culture in this.m_refWTC.m_CultureDataList)
             {
-                this.comboBoxSet_CultureSetting.Items.Add(data3.stCultureInfo.DisplayName);
+                this.comboBoxSet_CultureSetting.Items.Add(culture.stCultureInfo.DisplayName);
             }
             this.comboBoxSet_CultureSetting.SelectedIndex = this.m_refWTC.GetCultureInfoIndex_FromID(this.m_refWTC.m_TimeSettings.stDefCultueID);
             this.checkBox_AddTimeZoneInfo.Checked = this.m_refWTC.m_TimeSettings.bAddTimeZone;
@@ -383,15 +383,15 @@ namespace TT_WTCnv2
             // The offset is kept within (-width, width). Drawing tiles at offset-width, offset and
             // offset+width then always fills the canvas, so the map wraps around.
             this.m_MapOffset.X %= this.m_MapCanvas.Width;
-            this.m_MapGraphic.DrawImage(this.m_MapImg, this.m_MapOffset.X - this.m_MapCanvas.Width, 0f, (float) this.m_MapCanvas.Width, (float) this.m_MapCanvas.Height);
-            this.m_MapGraphic.DrawImage(this.m_MapImg, this.m_MapOffset.X, 0f, (float) this.m_MapCanvas.Width, (float) this.m_MapCanvas.Height);
-            this.m_MapGraphic.DrawImage(this.m_MapImg, this.m_MapOffset.X + this.m_MapCanvas.Width, 0f, (float) this.m_MapCanvas.Width, (float) this.m_MapCanvas.Height);
+            this.m_MapGraphic.DrawImage(this.m_MapImg, this.m_MapOffset.X - this.m_MapCanvas.Width, 0f, this.m_MapCanvas.Width, this.m_MapCanvas.Height);
+            this.m_MapGraphic.DrawImage(this.m_MapImg, this.m_MapOffset.X, 0f, this.m_MapCanvas.Width, this.m_MapCanvas.Height);
+            this.m_MapGraphic.DrawImage(this.m_MapImg, this.m_MapOffset.X + this.m_MapCanvas.Width, 0f, this.m_MapCanvas.Width, this.m_MapCanvas.Height);
             if (!this.radioButton_Free.Checked)
             {
                 // There are 48 band lines per width, i.e. 30 minutes each. They start one width
                 // left so lines still appear when the offset is positive, and lines left of 0 are
                 // skipped.
-                for (float i = this.m_MapOffset.X - this.m_MapCanvas.Width; i < this.m_MapCanvas.Width; i += (float) (this.m_MapCanvas.Width / 48.0))
+                for (float i = this.m_MapOffset.X - this.m_MapCanvas.Width; i < this.m_MapCanvas.Width; i += this.m_MapCanvas.Width / 48f)
                 {
                     if (i >= 0f)
                     {
@@ -399,7 +399,7 @@ namespace TT_WTCnv2
                     }
                 }
                 // The fixed red line marks the centre that snapping aligns bands to.
-                this.m_MapGraphic.DrawLine(this.m_MapLinePenC, (int) (((double) this.m_MapCanvas.Width) / 2.0), 0, (int) (((double) this.m_MapCanvas.Width) / 2.0), this.m_MapCanvas.Height);
+                this.m_MapGraphic.DrawLine(this.m_MapLinePenC, this.m_MapCanvas.Width / 2, 0, this.m_MapCanvas.Width / 2, this.m_MapCanvas.Height);
             }
             this.pictureBox_Map.Image = this.m_MapCanvas;
         }
@@ -412,34 +412,34 @@ namespace TT_WTCnv2
         private MapCntOfs GetNowMapCntOfs()
         {
             MapCntOfs ofs = new MapCntOfs(0, 0f);
-            float num = ((float) this.m_MapCanvas.Width) / 2f;
-            float num2 = ((float) this.m_MapCanvas.Width) / 48f;
+            float center = this.m_MapCanvas.Width / 2f;
+            float bandWidth = this.m_MapCanvas.Width / 48f;
             ofs.cnt = -1;
             ofs.ofs = this.m_MapCanvas.Width;
             // 96 lines cover two canvas widths, so the centre is reached even when the offset is
             // negative.
-            for (int i = 0; i < 0x60; i++)
+            for (int i = 0; i < 96; i++)
             {
-                float num3 = this.m_MapOffset.X + (i * num2);
-                if (num3 < 0f)
+                float linePos = this.m_MapOffset.X + (i * bandWidth);
+                if (linePos < 0f)
                 {
                     continue;
                 }
-                float num4 = num3 % ((float) this.m_MapCanvas.Width);
-                float num5 = num - num4;
-                if (Math.Abs(num5) < num2)
+                float lineX = linePos % this.m_MapCanvas.Width;
+                float dist = center - lineX;
+                if (Math.Abs(dist) < bandWidth)
                 {
-                    float num6 = (this.m_MapOffset.X + ((i + 1) * num2)) % ((float) this.m_MapCanvas.Width);
-                    float num7 = num - num6;
+                    float nextLineX = (this.m_MapOffset.X + ((i + 1) * bandWidth)) % this.m_MapCanvas.Width;
+                    float nextDist = center - nextLineX;
                     // Of the first line found within one band of the centre and the line after it,
                     // the closer one wins.
-                    if (Math.Abs(num5) < Math.Abs(num7))
+                    if (Math.Abs(dist) < Math.Abs(nextDist))
                     {
-                        ofs.ofs = num5;
+                        ofs.ofs = dist;
                         ofs.cnt = i;
                         return ofs;
                     }
-                    ofs.ofs = num7;
+                    ofs.ofs = nextDist;
                     ofs.cnt = i + 1;
                     return ofs;
                 }
@@ -458,8 +458,8 @@ namespace TT_WTCnv2
             if (this.m_bPictMove)
             {
                 // The last per-move delta is kept as the release speed for the fling in Paint.
-                this.m_MapOffsetAcl.X = (float) ((e.Location.X - this.m_MousePointStart.X) * 1.0);
-                this.m_MapOffset.X = this.m_MapOffset.X + ((float) ((e.Location.X - this.m_MousePointStart.X) * 1.0));
+                this.m_MapOffsetAcl.X = e.Location.X - this.m_MousePointStart.X;
+                this.m_MapOffset.X += e.Location.X - this.m_MousePointStart.X;
                 this.MapDraw();
                 // Resetting the start point makes each move add only the delta since the previous
                 // event.
@@ -553,7 +553,7 @@ namespace TT_WTCnv2
         {
             TimeZoneData timZoneData = this.m_refWTC.GetTimZoneData(this.m_refWTC.GetTimeZoneDataID_FromIndex(index));
             // Only the base offset is used, so daylight saving never moves the map.
-            int num = (timZoneData.stTimeZoneInfo.BaseUtcOffset.Hours * 60) + timZoneData.stTimeZoneInfo.BaseUtcOffset.Minutes;
+            int utcOfs = (timZoneData.stTimeZoneInfo.BaseUtcOffset.Hours * 60) + timZoneData.stTimeZoneInfo.BaseUtcOffset.Minutes;
             // The combo boxes are filled in InitializeSettings before the canvas exists. Their
             // SelectedIndexChanged calls reach here with a null canvas and must skip the drawing.
             if (this.m_MapCanvas != null)
@@ -561,10 +561,10 @@ namespace TT_WTCnv2
                 // Worked example: canvas width 420 and a +9:00 base offset (540 minutes) give (540
                 // + 1380) * 420 / 1440 = 560 pixels, so the offset becomes (-560 + 420) % 420 =
                 // -140.
-                float num2 = ((num + 1380) * ((float) this.m_MapCanvas.Width)) / 1440f;
+                float mapPos = ((utcOfs + 1380) * ((float) this.m_MapCanvas.Width)) / 1440f;
                 // C# % keeps the sign of the dividend, so the offset can be negative. MapDraw's
                 // three tiled copies still cover the canvas then.
-                this.m_MapOffset.X = ((-num2 + this.m_MapCanvas.Width) % ((float) this.m_MapCanvas.Width));
+                this.m_MapOffset.X = (-mapPos + this.m_MapCanvas.Width) % this.m_MapCanvas.Width;
                 this.MapDraw();
             }
         }
@@ -587,10 +587,10 @@ namespace TT_WTCnv2
             // Each band is 30 minutes of a 1440-minute day, and band 0 maps to 780 minutes. Adding
             // 1440 before the modulo keeps a negative count positive. For example, cnt -1 (no band
             // found) gives (-30 + 780 + 1440) % 1440 = 750.
-            int timZone = ((now_cnt * 30) + 780) + 0x5a0;
-            timZone %= 0x5a0;
+            int utcOfs = ((now_cnt * 30) + 780) + 1440;
+            utcOfs %= 1440;
             // A negative index means no zone has that offset, and then neither combo box changes.
-            int index = this.m_refWTC.GetTimZoneDataIndex_FromUTC_Offs(timZone);
+            int index = this.m_refWTC.GetTimZoneDataIndex_FromUTC_Offs(utcOfs);
             if (index >= 0)
             {
                 if (this.radioButton_From.Checked)
