@@ -227,10 +227,9 @@ namespace TT_WTCnv2
                 XmlSerializer sx = new XmlSerializer(typeof(TimeDispSettings));
                 using (StreamReader sr = new StreamReader(m_inifile_path, new UTF8Encoding(false)))
                 {
-                    TimeDispSettings settings = (TimeDispSettings)sx.Deserialize(sr);
                     // Deserialization replaces the whole settings object, including the default
                     // clock entry added above.
-                    m_TimeSettings = (TimeDispSettings)settings;
+                    m_TimeSettings = (TimeDispSettings)sx.Deserialize(sr);
                     sr.Close();
                 }
             }
@@ -400,14 +399,14 @@ namespace TT_WTCnv2
             // skipped without notice.
             for (int i = 0; snd[i].id != null; i++)
             {
-                int id = GetTimeZoneDataIndex_FromID(snd[i].id);
-                if (id >= 0)
+                int idx = GetTimeZoneDataIndex_FromID(snd[i].id);
+                if (idx >= 0)
                 {
                     // TimeZoneData is a struct, so the element is copied, changed, and written
                     // back. Changing the list element in place would have no effect.
-                    TimeZoneData ttz = m_TimeZoneDataList[id];
+                    TimeZoneData ttz = m_TimeZoneDataList[idx];
                     ttz.SetstTimeZoneShort(snd[i].std_name, snd[i].day_name);
-                    m_TimeZoneDataList[id] = ttz;
+                    m_TimeZoneDataList[idx] = ttz;
                 }
             }
         }
@@ -443,14 +442,14 @@ namespace TT_WTCnv2
 
             for (int i = 0; prio_name[i] != null; i++)
             {
-                int id = GetTimeZoneDataIndex_FromID(prio_name[i]);
-                if (id >= 0)
+                int idx = GetTimeZoneDataIndex_FromID(prio_name[i]);
+                if (idx >= 0)
                 {
                     // Struct copy and write-back, as with the abbreviations. prio 1 marks a zone
                     // as preferred in the offset search.
-                    TimeZoneData ttz = m_TimeZoneDataList[id];
+                    TimeZoneData ttz = m_TimeZoneDataList[idx];
                     ttz.prio = 1;
-                    m_TimeZoneDataList[id] = ttz;
+                    m_TimeZoneDataList[idx] = ttz;
                 }
             }
         }
@@ -541,7 +540,6 @@ namespace TT_WTCnv2
         {
             int idx = 0;
 
-            idx = 0;
             foreach (TimeZoneData tz in m_TimeZoneDataList)
             {
                 // The first pass considers only zones marked prio 1, so a common zone wins over an
