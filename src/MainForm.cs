@@ -163,7 +163,7 @@ namespace TT_WTCnv2
             long nowtime_cnt = DateTime.Now.Ticks - m_nShowBalloonTime.Ticks;
 
             // インスタンス内存在し、表示期間をすぎて、マウスが動いた回数が20回で、誰かのポップアップが表示されてない
-            if ((this.notifyIcon1.BalloonTipText != null) && (nowtime_cnt > m_nShowBalloonTip * 10000) &&
+            if ((this.notifyIcon1.BalloonTipText != null) && (nowtime_cnt > m_nShowBalloonTip * TimeSpan.TicksPerMillisecond) &&
                 (m_nShowBalloonTipCnt <= 0))
             {
                 // The counters are reset before the popup is built, so the next popup again needs
