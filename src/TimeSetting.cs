@@ -77,7 +77,6 @@ namespace TT_WTCnv2
             SetPopupFormFont(m_refWTC.m_TimeSettings.PopupForm.stFontName);
             SetPopupFormFontColor(m_refWTC.m_TimeSettings.PopupForm.fontCol.GetColor());
             //バックアップ
-            m_setting_buf = new TimeDispSettings();
             m_setting_buf = m_refWTC.m_TimeSettings;
             m_setting_buf.PopupListData = new List<ClockTimeData>(m_refWTC.m_TimeSettings.PopupListData);
             button_save.Enabled = false;
